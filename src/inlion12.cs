@@ -1,0 +1,92 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class inlion12 : MonoBehaviour {
+	public GameObject  pausep;
+	public GameObject  pauseb;
+
+
+	public GameObject lion;
+	public GameObject sucs;
+	public int tim;
+	public Text txt;
+	public bool once;
+
+	// Use this for initialization
+	void Start () {
+		Time.timeScale=1f;
+		pauseb.SetActive (true);
+		pausep.SetActive (false);
+		// The first lion spawns after 1 second, then one every 4 seconds.
+		Invoke ("ins", 1);
+
+		tim = 80;
+		sucs.SetActive (false);
+		once=false;
+	}
+
+	public void pause()
+	{
+		Time.timeScale = 0f;
+		pausep.SetActive (true);
+		pauseb.SetActive (false);
+	}
+	
+	public void resume()
+	{
+		Time.timeScale = 1;
+		pausep.SetActive (false);
+		pauseb.SetActive (true);
+	}
+	
+	
+	
+	
+	public void next ()
+	{
+		Application.LoadLevel ("Menu");
+	}
+	
+	public void main ()
+	{
+		Application.LoadLevel ("Menu");
+	}
+	
+	public void restart()
+	{
+		Application.LoadLevel ("level12gameplay");
+	}
+
+	public void ins()
+	{
+		Instantiate (lion, transform.position, Quaternion.identity);
+		
+		Invoke ("ins", 4);
+	}
+	// Update is called once per frame
+	void Update () {
+		
+		// Countdown from 80 seconds since level load; truncation keeps it whole seconds.
+		tim = 80 - (int)Time.timeSinceLevelLoad;
+		// The text stops updating at 1, so 1 remains on screen as the last value.
+		if (tim > 1) {
+			txt.text = tim + string.Empty;
+		}
+		// Keeps scheduling a call every frame until the first call sets once to true one second
+		// later.
+		if (!once && tim < 1) {
+			Invoke ("scuccess", 1);
+				}
+		
+	}
+
+	public void scuccess()
+	{
+		Time.timeScale = 0.0f;
+		// Writes 11 as the selection, the same value inslion11 writes.
+		PlayerPrefs.SetInt("Selection", 11);
+		sucs.SetActive (true);
+		once = true;
+	}
+	
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the fail panel and an ad when an object tagged "ins" enters; time is not paused.
+/// </summary>
+public class over9 : MonoBehaviour {
+	public GameObject failp;
+	
+	// Use this for initialization
+	void Start () {
+		failp.SetActive (false);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	public void OnTriggerEnter(Collider col)
+	{
+		if( col.transform.tag == "ins")
+		{
+			Invoke("fail",0);
+		}
+	}
+	public void fail(){
+		
+		failp.SetActive (true);
+		AndroidUnity.Instance.ShowAd();
+
+	}
+}
