@@ -1,0 +1,96 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class Level3Tests : Game {
+	movelion3 lion;
+	l3movelion2 lion2;
+	l3movelion3 lion3;
+
+	public Level3Tests () {
+		lion = Script<movelion3> (l => {
+			l.target1.transform.position = new Vector3 (0, 0, 20);
+			l.back.transform.position = new Vector3 (10, 0, 0);
+			l.movedown.transform.position = new Vector3 (10, 0, -10);
+		});
+		lion2 = Script<l3movelion2> (l => {
+			l.transform.position = new Vector3 (5, 0, 0);
+			l.target1.transform.position = new Vector3 (5, 0, 10);
+			l.player.transform.position = new Vector3 (5, 0, 13);
+		});
+		lion3 = Script<l3movelion3> (l => {
+			l.transform.position = new Vector3 (-5, 0, 0);
+			l.target1.transform.position = new Vector3 (-5, 0, 20);
+		});
+		Host.Frame ();
+	}
+
+	[Fact]
+	public void ThreeLionsShotWinLevelThree () {
+		Pass (3);
+		Host.Run (1);
+		Assert.Equal (2, lion.transform.position.z, 1);
+		lion2.gethit1 ();
+		lion2.gethit1 ();
+		Host.Run (0.6);
+		Assert.True (lion2.blood.activeSelf);
+		Assert.Equal ("1", lion.killed.text);
+		lion3.gethit1 ();
+		Host.Run (0.6);
+		Assert.True (lion3.l3.GetBool ("run"));
+		lion3.gethit1 ();
+		Host.Run (0.6);
+		Assert.Equal ("2", lion.killed.text);
+
+		lion.gethit1 ();
+		lion.gethit1 ();
+		Host.Run (0.6);
+		Assert.Equal ("2", lion.killed.text);
+		Assert.True (lion.transform.position.x > 2);
+		lion.gethit1 ();
+		Host.Run (0.6);
+		Assert.Equal ("3", lion.killed.text);
+		Assert.True (lion.success.activeSelf);
+		Assert.False (lion.failpanel.activeSelf);
+		Assert.NotEqual (0, Ads);
+		Progress (4, 4);
+
+		lion.next ();
+		Host.Frame ();
+		Assert.Equal ("level4gameplay", SceneManager.GetActiveScene ().name);
+		Script<LoadLevel3> ().level3 ();
+		Host.Frame ();
+		Assert.Equal ("level3gameplay", SceneManager.GetActiveScene ().name);
+	}
+
+	[Fact]
+	public void LionsThatGetThroughFail () {
+		Host.Run (7.5);
+		Assert.False (lion2.failpanel.activeSelf);
+		Host.Run (1);
+		Assert.True (lion2.failpanel.activeSelf);
+		Assert.False (lion2.player.activeSelf);
+		Assert.False (lion.failpanel.activeSelf);
+		Host.Run (1.6);
+		Assert.True (lion.failpanel.activeSelf);
+		Assert.True (lion3.failpanel.activeSelf);
+	}
+
+	[Fact]
+	public void HitLionRetreatsAndFailsButNotAfterSuccess () {
+		Pass (9);
+		lion.gethit1 ();
+		Host.Run (2.5);
+		Assert.False (lion.failpanel.activeSelf);
+		Host.Run (5);
+		Assert.Equal (lion.movedown.transform.position, lion.transform.position);
+		Assert.True (lion.failpanel.activeSelf);
+
+		lion.failpanel.SetActive (false);
+		lion.fail = false;
+		lion.missionsuccess ();
+		lion.failp ();
+		Assert.False (lion.failpanel.activeSelf);
+		Progress (9, 0);
+	}
+}
