@@ -49,6 +49,7 @@ public class inslion10 : MonoBehaviour {
 	
 	public void next ()
 	{
+		Application.LoadLevel ("level11gameplay");
 	}
 	
 	public void main ()

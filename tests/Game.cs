@@ -73,8 +73,17 @@ public abstract class Game : IDisposable {
 		return point;
 	}
 
-	protected static GameObject[] Path (int count, float step) {
-		return Enumerable.Range (1, count).Select (i => At (i % 2 * 2, i * step)).ToArray ();
+	// Waypoints zigzagging up z, step apart along it.
+	protected static GameObject[] Path (float step, float x = 0) {
+		return Enumerable.Range (1, 18).Select (i => At (x + i % 2 * 2, i * step)).ToArray ();
+	}
+
+	// Real seconds until the condition holds (frames of Host.FrameLength), at most a minute.
+	protected static double Until (Func<bool> condition) {
+		int frames = 0;
+		for (; !condition () && frames < 3000; frames++)
+			Host.Frame ();
+		return frames * Host.FrameLength;
 	}
 
 	// A trigger: a collider with that tag entering the object.
