@@ -33,7 +33,6 @@ namespace admob {
 
 		public void showBannerRelative (AdSize size, int position, int marginY) {
 			UnityEngine.Debug.Log ("Admob: banner at " + position + ", margin " + marginY);
-			bannerEventHandler?.Invoke (AdmobEvent.onAdLoaded, "banner");
 		}
 
 		public bool isInterstitialReady () {

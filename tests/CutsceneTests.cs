@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class CutsceneTests : Game {
@@ -124,16 +123,12 @@ public class CutsceneTests : Game {
 		Hiding (two, "blur", "cam1");
 		Showing (two, "cam2");
 		Assert.Equal (0.3f, Time.timeScale);
-		two.Begin ();
-		Host.Frame ();
-		Assert.Equal ("level2gameplay", SceneManager.GetActiveScene ().name);
+		Loads (two.Begin, "level2gameplay");
 
 		cutscenelion one = Script<cutscenelion> ();
 		Host.Run (0.1);
 		Assert.Equal (0.7f, Time.timeScale);
 		Showing (one, "lionsound");
-		one.level1gameplay ();
-		Host.Frame ();
-		Assert.Equal ("LionMission1", SceneManager.GetActiveScene ().name);
+		Loads (one.level1gameplay, "LionMission1");
 	}
 }

@@ -92,6 +92,23 @@ public abstract class Game : IDisposable {
 		script.gameObject.SendMessage ("OnTriggerEnter", collider);
 	}
 
+	// A button that loads a scene, and the scene loaded at the end of the next frame.
+	protected static void Loads (Action press, string scene) {
+		press ();
+		Host.Frame ();
+		Assert.Equal (scene, UnityEngine.SceneManagement.SceneManager.GetActiveScene ().name);
+	}
+
+	// Pause shows its panel and freezes time; resume hides it and restarts time.
+	protected static void Pauses (Action pause, Action resume, GameObject panel) {
+		pause ();
+		Assert.True (panel.activeSelf);
+		Assert.Equal (0, Time.timeScale);
+		resume ();
+		Assert.False (panel.activeSelf);
+		Assert.Equal (1, Time.timeScale);
+	}
+
 	protected static void Pass (int pass) {
 		PlayerPrefs.SetInt (KeySave.pass, pass);
 	}

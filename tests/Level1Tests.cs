@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class Level1Tests : Game {
@@ -53,9 +52,7 @@ public class Level1Tests : Game {
 		Assert.Equal (2, Ads);
 		Assert.Contains ("Lioncontroller.deadlion couldn't be called", log.ToString ());
 
-		lion.next ();
-		Host.Frame ();
-		Assert.Equal ("level2gameplay", SceneManager.GetActiveScene ().name);
+		Loads (lion.next, "level2gameplay");
 	}
 
 	[Theory]
@@ -119,13 +116,9 @@ public class Level1Tests : Game {
 
 		lion.ShowRestrt ();
 		Assert.True (lion.retry.activeSelf);
-		lion.RestartOK ();
-		Host.Frame ();
-		Assert.Equal ("LionMission1", SceneManager.GetActiveScene ().name);
+		Loads (lion.RestartOK, "LionMission1");
 		lion.BackHome ();
 		Assert.True (lion.backhome.activeSelf);
-		lion.BackHomeOK ();
-		Host.Frame ();
-		Assert.Equal ("Menu", SceneManager.GetActiveScene ().name);
+		Loads (lion.BackHomeOK, "Menu");
 	}
 }

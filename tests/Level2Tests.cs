@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class Level2Tests : Game {
@@ -39,9 +38,7 @@ public class Level2Tests : Game {
 		Assert.Equal (0, Time.timeScale);
 		Progress (3, 3);
 
-		lion2.next ();
-		Host.Frame ();
-		Assert.Equal ("level3gameplay", SceneManager.GetActiveScene ().name);
+		Loads (lion2.next, "level3gameplay");
 	}
 
 	[Fact]
@@ -90,19 +87,11 @@ public class Level2Tests : Game {
 
 	[Fact]
 	public void PauseAndDialogs () {
-		lion1.pause ();
-		Assert.True (lion1.pausepanel.activeSelf);
-		Assert.Equal (0, Time.timeScale);
-		lion1.resume ();
-		Assert.Equal (1, Time.timeScale);
+		Pauses (lion1.pause, lion1.resume, lion1.pausepanel);
 		lion1.ShowRestrt ();
 		lion1.RestartNO ();
 		Assert.False (lion1.retry.activeSelf);
-		lion1.RestartOK ();
-		Host.Frame ();
-		Assert.Equal ("level2gameplay", SceneManager.GetActiveScene ().name);
-		lion1.BackHomeOK ();
-		Host.Frame ();
-		Assert.Equal ("Menu", SceneManager.GetActiveScene ().name);
+		Loads (lion1.RestartOK, "level2gameplay");
+		Loads (lion1.BackHomeOK, "Menu");
 	}
 }

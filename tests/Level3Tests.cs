@@ -55,9 +55,7 @@ public class Level3Tests : Game {
 		Assert.NotEqual (0, Ads);
 		Progress (4, 4);
 
-		lion.next ();
-		Host.Frame ();
-		Assert.Equal ("level4gameplay", SceneManager.GetActiveScene ().name);
+		Loads (lion.next, "level4gameplay");
 		Script<LoadLevel3> ().level3 ();
 		Host.Frame ();
 		Assert.Equal ("level3gameplay", SceneManager.GetActiveScene ().name);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class Level4Tests : Game {
@@ -56,9 +55,7 @@ public class Level4Tests : Game {
 		Assert.False (lion4.fail.activeSelf);
 		Progress (5, 5);
 
-		lion3.next ();
-		Host.Frame ();
-		Assert.Equal ("level5gameplay", SceneManager.GetActiveScene ().name);
+		Loads (lion3.next, "level5gameplay");
 	}
 
 	[Fact]
@@ -79,19 +76,11 @@ public class Level4Tests : Game {
 
 	[Fact]
 	public void PauseAndDialogs () {
-		lion3.pauseon ();
-		Assert.True (lion3.pausepanel.activeSelf);
-		Assert.Equal (0, Time.timeScale);
-		lion3.resume ();
-		Assert.Equal (1, Time.timeScale);
+		Pauses (lion3.pauseon, lion3.resume, lion3.pausepanel);
 		lion3.BackHome ();
 		lion3.BackHomeNO ();
 		Assert.False (lion3.backhome.activeSelf);
-		lion3.RestartOK ();
-		Host.Frame ();
-		Assert.Equal ("level4gameplay", SceneManager.GetActiveScene ().name);
-		lion3.BackHomeOK ();
-		Host.Frame ();
-		Assert.Equal ("Menu", SceneManager.GetActiveScene ().name);
+		Loads (lion3.RestartOK, "level4gameplay");
+		Loads (lion3.BackHomeOK, "Menu");
 	}
 }

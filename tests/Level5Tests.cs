@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class Level5Tests : Game {
@@ -38,17 +37,12 @@ public class Level5Tests : Game {
 		Assert.Equal (1, Ads);
 		Progress (6, 6);
 
-		lion3.next ();
-		Host.Frame ();
-		Assert.Equal ("level6gameplay", SceneManager.GetActiveScene ().name);
+		Loads (lion3.next, "level6gameplay");
 	}
 
 	[Fact]
 	public void KillingTheFirstLionFails () {
-		lion3.pause ();
-		Assert.True (lion3.pausep.activeSelf);
-		Assert.Equal (0, Time.timeScale);
-		lion3.resume ();
+		Pauses (lion3.pause, lion3.resume, lion3.pausep);
 		Assert.Equal (2, Ads);
 		lion1.gethit1 ();
 		lion1.gethit1 ();

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class Level6Tests : Game {
@@ -49,9 +48,7 @@ public class Level6Tests : Game {
 		Assert.NotEqual (0, Ads);
 		Progress (7, 7);
 
-		over.next ();
-		Host.Frame ();
-		Assert.Equal ("level7gameplay", SceneManager.GetActiveScene ().name);
+		Loads (over.next, "level7gameplay");
 	}
 
 	[Fact]
@@ -64,9 +61,7 @@ public class Level6Tests : Game {
 		Host.Frame ();
 		Assert.True (over.failp.activeSelf);
 		Assert.Equal (0, Time.timeScale);
-		over.pause ();
-		Assert.True (over.pausep.activeSelf);
-		over.resume ();
+		Pauses (over.pause, over.resume, over.pausep);
 		Host.Run (21);
 		Assert.False (over.success.activeSelf);
 		Progress (6, 0);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class Level7Tests : Game {
@@ -44,9 +43,7 @@ public class Level7Tests : Game {
 		zebra.fail ();
 		Assert.True (movezebra.d);
 		Assert.False (zebra.failp.activeSelf);
-		lion.next ();
-		Host.Frame ();
-		Assert.Equal ("level8gameplay", SceneManager.GetActiveScene ().name);
+		Loads (lion.next, "level8gameplay");
 	}
 
 	[Fact]
@@ -121,17 +118,9 @@ public class Level7Tests : Game {
 	[Fact]
 	public void PauseAndDialogs () {
 		Level7 (2);
-		lion.pauseon ();
-		Assert.True (lion.pausep.activeSelf);
-		Assert.Equal (0, Time.timeScale);
-		lion.resume ();
-		Assert.Equal (1, Time.timeScale);
+		Pauses (lion.pauseon, lion.resume, lion.pausep);
 		lion.ShowRestrt ();
-		lion.RestartOK ();
-		Host.Frame ();
-		Assert.Equal ("level7gameplay", SceneManager.GetActiveScene ().name);
-		lion.BackHomeOK ();
-		Host.Frame ();
-		Assert.Equal ("Menu", SceneManager.GetActiveScene ().name);
+		Loads (lion.RestartOK, "level7gameplay");
+		Loads (lion.BackHomeOK, "Menu");
 	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class Level8Tests : Game {
@@ -34,9 +33,7 @@ public class Level8Tests : Game {
 		Assert.Equal (1, Ads);
 		Progress (9, 9);
 
-		lion.next ();
-		Host.Frame ();
-		Assert.Equal ("level9", SceneManager.GetActiveScene ().name);
+		Loads (lion.next, "level9");
 	}
 
 	[Fact]
@@ -53,18 +50,10 @@ public class Level8Tests : Game {
 
 	[Fact]
 	public void PauseAndDialogs () {
-		zebra.pause ();
-		Assert.True (zebra.pausep.activeSelf);
-		Assert.Equal (0, Time.timeScale);
-		zebra.resume ();
-		Assert.Equal (1, Time.timeScale);
+		Pauses (zebra.pause, zebra.resume, zebra.pausep);
 		zebra.ShowRestrt ();
-		zebra.RestartOK ();
-		Host.Frame ();
-		Assert.Equal ("level8gameplay", SceneManager.GetActiveScene ().name);
+		Loads (zebra.RestartOK, "level8gameplay");
 		zebra.BackHome ();
-		zebra.BackHomeOK ();
-		Host.Frame ();
-		Assert.Equal ("Main", SceneManager.GetActiveScene ().name);
+		Loads (zebra.BackHomeOK, "Main");
 	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -39,11 +38,6 @@ public class Level9To12Tests : Game {
 		Assert.Equal (0, Time.timeScale);
 	}
 
-	static void Loads (string scene) {
-		Host.Frame ();
-		Assert.Equal (scene, SceneManager.GetActiveScene ().name);
-	}
-
 	[Fact]
 	public void LevelNineLastsFortySeconds () {
 		Pass (9);
@@ -59,10 +53,8 @@ public class Level9To12Tests : Game {
 		Assert.Equal (2, Ads);
 		level.ShowRestrt ();
 		Assert.True (level.retry.activeSelf);
-		level.next ();
-		Loads ("level10gameplay");
-		level.RestartOK ();
-		Loads ("level9gameplay");
+		Loads (level.next, "level10gameplay");
+		Loads (level.RestartOK, "level9gameplay");
 	}
 
 	[Fact]
@@ -75,16 +67,12 @@ public class Level9To12Tests : Game {
 		Host.Frame ();
 		Assert.True (over.failp.activeSelf);
 		Assert.Equal (0, Time.timeScale);
-		level.pause ();
-		Assert.True (level.pausep.activeSelf);
-		level.resume ();
+		Pauses (level.pause, level.resume, level.pausep);
 		Play (60, level.txt, level.succes);
 		Progress (10, 0);
 		Assert.Equal (2, Ads);
-		level.next ();
-		Loads ("level11gameplay");
-		level.BackHomeOK ();
-		Loads ("scene4");
+		Loads (level.next, "level11gameplay");
+		Loads (level.BackHomeOK, "scene4");
 	}
 
 	[Fact]
@@ -101,12 +89,9 @@ public class Level9To12Tests : Game {
 		Assert.Equal (1, Time.timeScale);
 		Play (80, level.txt, level.sucs);
 		Progress (11, 11);
-		level.next ();
-		Loads ("scene12");
-		level.main ();
-		Loads ("scene4");
-		level.restart ();
-		Loads ("level11gameplay");
+		Loads (level.next, "scene12");
+		Loads (level.main, "scene4");
+		Loads (level.restart, "level11gameplay");
 	}
 
 	[Fact]
@@ -117,15 +102,11 @@ public class Level9To12Tests : Game {
 		Trigger (over, "ins");
 		Host.Frame ();
 		Assert.True (over.failp.activeSelf);
-		level.pause ();
-		Assert.Equal (0, Time.timeScale);
-		level.resume ();
+		Pauses (level.pause, level.resume, level.pausep);
 		Play (80, level.txt, level.sucs);
 		Progress (0, 11);
-		level.next ();
-		Loads ("Menu");
-		level.restart ();
-		Loads ("level12gameplay");
+		Loads (level.next, "Menu");
+		Loads (level.restart, "level12gameplay");
 	}
 
 	[Fact]

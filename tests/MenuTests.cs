@@ -54,9 +54,7 @@ public class MenuTests : Game {
 
 		Action[] levels = { menu.level1, menu.level2, menu.level3, menu.level4, menu.level5, menu.level6, menu.level7, menu.level8, menu.level9, menu.level10 };
 		for (int i = 0; i < levels.Length; i++) {
-			levels [i] ();
-			Host.Frame ();
-			Assert.Equal (i == 0 ? "LionMission1" : "level" + (i + 1) + "gameplay", SceneManager.GetActiveScene ().name);
+			Loads (levels [i], i == 0 ? "LionMission1" : "level" + (i + 1) + "gameplay");
 		}
 	}
 
