@@ -22,6 +22,7 @@ public class liontowardzebra : MonoBehaviour
 		// Use this for initialization
 		void Start ()
 		{
+				s = false;
 				// Resets time scale because success() freezes it to 0 and a reloaded scene would
 				// otherwise start paused.
 				Time.timeScale = 1f;
@@ -233,6 +234,7 @@ public class liontowardzebra : MonoBehaviour
 		//success
 		public void success ()
 		{
+				s = true;
 				// z8move.f gates the success panel; when it is true no progress is saved and no
 				// panel is shown.
 				if (!z8move.f) {

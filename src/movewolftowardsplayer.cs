@@ -49,7 +49,7 @@ public class movewolftowardsplayer : MonoBehaviour {
 
 			transform.LookAt(player.transform.position);
 			transform.position=Vector3.MoveTowards(transform.position,player.transform.position,5*Time.deltaTime);
-				} else if (!foranim && !fordead) {
+				} else if (distt > 2.5 && !foranim && !fordead) {
 
 			wolf.SetBool ("idle", false);
 			wolf.SetBool ("walk", false);

@@ -46,7 +46,11 @@ public class AnimalTests : Game {
 		Assert.InRange (hunter.transform.position.z, 7.3f, 7.5f);
 		Assert.True (hunter.wolf.GetBool ("howl"));
 		Assert.Equal (0.2f, hunter.wolf.speed);
-		Host.Run (2);
+		double howled = Until (() => hunter.foranim);
+		Assert.InRange ((hunter.player.transform.position - hunter.transform.position).magnitude, 2.49f, 2.5f);
+		Assert.False (hunter.wolf.GetBool ("howl"));
+		Assert.Equal (1f, hunter.wolf.speed);
+		Host.Run (2 - howled);
 		Assert.Equal (4, patrol.transform.position.z, 3);
 		Assert.True (patrol.wolf2.GetBool ("idle"));
 		Host.Run (3);
@@ -55,6 +59,7 @@ public class AnimalTests : Game {
 		Host.Run (2.5);
 		Assert.InRange (patrol.transform.position.z, 0.7f, 1.2f);
 
+		Assert.True (hunter.foranim && !hunter.wolf.GetBool ("howl"));
 		hunter.DeadWolf ();
 		hunter.dead ();
 		Vector3 at = hunter.transform.position;

@@ -32,6 +32,10 @@ public class Level8Tests : Game {
 		Assert.Equal (0, Time.timeScale);
 		Assert.Equal (1, Ads);
 		Progress (9, 9);
+		zebra.pause ();
+		zebra.resume ();
+		Host.Run (30);
+		Assert.False (zebra.failp.activeSelf);
 
 		Loads (lion.next, "level9");
 	}
