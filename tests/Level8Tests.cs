@@ -32,8 +32,7 @@ public class Level8Tests : Game {
 		Assert.Equal (0, Time.timeScale);
 		Assert.Equal (1, Ads);
 		Progress (9, 9);
-		zebra.pause ();
-		zebra.resume ();
+		Pauses (zebra.pause, zebra.resume, zebra.pausep);
 		Host.Run (30);
 		Assert.False (zebra.failp.activeSelf);
 
