@@ -47,7 +47,7 @@ public class l3movelion2 : MonoBehaviour {
 			attack = true;
 		}
 
-		if (attack) {
+		if (attack && !isdead) {
 			l3.speed = 1;
 			l3.SetBool ("walk", false);
 			l3.SetBool ("hit", false);
@@ -73,18 +73,22 @@ public class l3movelion2 : MonoBehaviour {
 	}
 	public void fail()
 	{
-		player.SetActive (false);
-		failpanel.SetActive (true);
-        AndroidUnity.Instance.ShowAd();
+		if (!failpanel.activeSelf) {
+			player.SetActive (false);
+			failpanel.SetActive (true);
+			AndroidUnity.Instance.ShowAd();
+		}
 	}
 
 	public void gethit1 () {
 		count++;
-		l3.SetBool ("walk", false);
-		l3.SetBool ("hit", true);
-		l3.SetBool ("run", false);
-		 l3.SetBool ("death", false);
-		Invoke ("run", 0.5f);
+		if (!isdead) {
+			l3.SetBool ("walk", false);
+			l3.SetBool ("hit", true);
+			l3.SetBool ("run", false);
+			 l3.SetBool ("death", false);
+			Invoke ("run", 0.5f);
+		}
 		
 		// The second hit also queues run at 0.5s, but isdead already stops movement.
 		if(count==2)

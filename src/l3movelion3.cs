@@ -39,24 +39,28 @@ public class l3movelion3: MonoBehaviour {
 			
 		}
 
-		// Checked even when dead, so a lion that stops exactly on target1 still triggers failure
-		// each frame.
+		// Checked even when dead, so a lion that stops exactly on target1 still triggers failure;
+		// fail shows its panel and ad once.
 		if (transform.position == target1.transform.position) {
 			Invoke("fail",0);
 		}
 	}
 	public void fail()
 	{
-		failpanel.SetActive (true);
-        AndroidUnity.Instance.ShowAd();
+		if (!failpanel.activeSelf) {
+			failpanel.SetActive (true);
+			AndroidUnity.Instance.ShowAd();
+		}
 	}
 	public void gethit1 () {
 		count++;
-		l3.SetBool ("walk", false);
-		l3.SetBool ("hit", true);
-		l3.SetBool ("run", false);
-		 l3.SetBool ("death", false);
-		Invoke ("run", 0.5f);
+		if (!isdead) {
+			l3.SetBool ("walk", false);
+			l3.SetBool ("hit", true);
+			l3.SetBool ("run", false);
+			 l3.SetBool ("death", false);
+			Invoke ("run", 0.5f);
+		}
 		
 		// The count is checked only for exactly 2, so further hits after death do nothing more.
 		if(count==2)

@@ -90,6 +90,7 @@ public class l4lion4 : MonoBehaviour {
 		
 	}
 	public void dead () {
+		CancelInvoke ();
 		l4lion3.deadcount++;
 		
 		
@@ -140,7 +141,7 @@ public class l4lion4 : MonoBehaviour {
 			transform.position = Vector3.MoveTowards(transform.position, p_target.transform.position, 50*Time.deltaTime);
 			Invoke("attack",0);
 			// Queued again each frame, so failure follows 1.5s after reaching t3 unless time is
-			// stopped.
+			// stopped or dead() cancels it.
 			Invoke("failp",1.5f);
 		}
 		

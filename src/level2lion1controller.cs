@@ -134,8 +134,10 @@ public class level2lion1controller : MonoBehaviour {
 
     public void missionfailpanel()
 	{
-		Missionfail.SetActive (true);
-        AndroidUnity.Instance.ShowAd();
+		if (!Missionfail.activeSelf) {
+			Missionfail.SetActive (true);
+			AndroidUnity.Instance.ShowAd();
+		}
 	}
 	public void restart()
 	{
@@ -146,6 +148,7 @@ public class level2lion1controller : MonoBehaviour {
 	public void deadline()
 	{
 		this.transform.GetComponent<iTween> ().enabled = false;
+		CancelInvoke ();
 		
 		blood.SetActive (true);
 		// Setting kill ends the attack loop so the dead lion stops moving toward the player.

@@ -70,7 +70,7 @@ public class movelion3 : MonoBehaviour {
 			
 		}
 
-			if(hit1==true){
+			if(hit1==true && isdead==false){
 			transform.LookAt(back.transform.position);
 			transform.position=Vector3.MoveTowards(transform.position,back.transform.position,5*Time.deltaTime);
 		
@@ -84,7 +84,7 @@ public class movelion3 : MonoBehaviour {
 			down=true;
 		}
 
-		if(down==true && fail==false && !fail){
+		if(down==true && fail==false && !fail && isdead==false){
 			transform.LookAt(movedown.transform.position);
 			transform.position=Vector3.MoveTowards(transform.position,movedown.transform.position,15*Time.deltaTime);
 		}
@@ -168,19 +168,21 @@ public class movelion3 : MonoBehaviour {
 		Application.LoadLevel ("Menu");
 	}
 	/// <summary>
-	/// Every hit plays the hit animation and switches to running after 0.5 s; on the third hit the
-	/// lion is marked dead, and dead runs at 0.5 s as well.
+	/// Every hit before death plays the hit animation and switches to running after 0.5 s; on the
+	/// third hit the lion is marked dead, and dead runs at 0.5 s as well.
 	/// </summary>
 	public void gethit1(){
 
 		count++;
 		hit1 = true;
 
-		l3.SetBool ("walk", false);
-		l3.SetBool ("hit", true);
-		l3.SetBool ("run", false);
-		l3.SetBool ("death", false);
-		Invoke ("run", 0.5f);
+		if (!isdead) {
+			l3.SetBool ("walk", false);
+			l3.SetBool ("hit", true);
+			l3.SetBool ("run", false);
+			l3.SetBool ("death", false);
+			Invoke ("run", 0.5f);
+		}
 
 		// Uses ==, so only the third hit kills; later hits increment count but never call dead
 		// again.

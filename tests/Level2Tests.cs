@@ -21,6 +21,8 @@ public class Level2Tests : Game {
 		Assert.True (lion2.lion2anim.GetBool ("run"));
 		Assert.Equal ("25", lion1.time.text);
 
+		Trigger (lion1, "c1");
+		Host.Run (0.1);
 		lion1.deadline ();
 		Host.Frame ();
 		Assert.True (lion1.blood.activeSelf);
@@ -81,6 +83,8 @@ public class Level2Tests : Game {
 		Assert.Equal ("1", lion1.time.text);
 		Host.Run (0.2);
 		Assert.True (lion1.Missionfail.activeSelf);
+		Host.Run (1);
+		Assert.Equal (1, Ads);
 		lion2.missionsuccess ();
 		Progress (5, 0);
 	}

@@ -72,6 +72,35 @@ public class Level3Tests : Game {
 		Host.Run (1.6);
 		Assert.True (lion.failpanel.activeSelf);
 		Assert.True (lion3.failpanel.activeSelf);
+		Assert.Equal (3, Ads);
+	}
+
+	[Fact]
+	public void DeadLionsStayWhereTheyFall () {
+		movelion3 other = Script<movelion3> (l => {
+			l.target1.transform.position = new Vector3 (0, 0, 20);
+			l.back.transform.position = new Vector3 (0, 0, -5);
+		});
+		Host.Frame ();
+		lion.gethit1 ();
+		lion.gethit1 ();
+		lion.gethit1 ();
+		Vector3 fell = lion.transform.position;
+		other.gethit1 ();
+		Until (() => other.down);
+		other.gethit1 ();
+		other.gethit1 ();
+		Vector3 fellBack = other.transform.position;
+		Until (() => (lion2.player.transform.position - lion2.transform.position).magnitude < 1);
+		lion2.gethit1 ();
+		lion2.gethit1 ();
+		Host.Run (1);
+		Assert.Equal (fell, lion.transform.position);
+		Assert.False (lion.failpanel.activeSelf);
+		Assert.Equal (fellBack, other.transform.position);
+		Assert.False (other.failpanel.activeSelf);
+		Assert.NotEqual (lion2.player.transform.position, lion2.transform.position);
+		Assert.Equal ("3", lion.killed.text);
 	}
 
 	[Fact]

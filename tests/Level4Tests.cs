@@ -75,6 +75,19 @@ public class Level4Tests : Game {
 	}
 
 	[Fact]
+	public void LionShotTwiceStopsItsAttack () {
+		lion4.gethit ();
+		Host.Run (1.1);
+		lion4.gethit ();
+		Host.Frame ();
+		Vector3 dead = lion4.transform.position;
+		Host.Run (3);
+		Assert.Equal (dead, lion4.transform.position);
+		Assert.True (lion4.l.GetBool ("death"));
+		Assert.Equal (1, l4lion3.deadcount);
+	}
+
+	[Fact]
 	public void PauseAndDialogs () {
 		Pauses (lion3.pauseon, lion3.resume, lion3.pausepanel);
 		lion3.BackHome ();
