@@ -276,6 +276,7 @@ public class afterzebra : MonoBehaviour
     /// </summary>
     public void dead()
     {
+        CancelInvoke();
         l.SetBool("gethit", false);
         l.SetBool("run", false);
         l.SetBool("death", true);

@@ -37,11 +37,13 @@ public class l6movelion: MonoBehaviour {
 
 	public void gethit1 () {
 		coun++;
-		l3.SetBool ("walk", false);
-		l3.SetBool ("hit", true);
-		l3.SetBool ("run", false);
-		l3.SetBool ("death", false);
-		Invoke ("run", 0.3f);
+		if (!isdead) {
+			l3.SetBool ("walk", false);
+			l3.SetBool ("hit", true);
+			l3.SetBool ("run", false);
+			l3.SetBool ("death", false);
+			Invoke ("run", 0.3f);
+		}
 
 				if(coun==2)
 		{

@@ -209,12 +209,13 @@ public class liontowardzebra : MonoBehaviour
 		{
 			
 				count ++;
-				l.SetBool ("gethit", true);
-				l.SetBool ("run", false);
-				l.SetBool ("death", false);
-				// Runs even on the killing hit, 0.3 s later, so it can overwrite the death bools
-				// that dead() set right away.
-				Invoke ("run", 0.3f);
+				if (!isdead) {
+						l.SetBool ("gethit", true);
+						l.SetBool ("run", false);
+						l.SetBool ("death", false);
+						// Queued on the killing hit too; dead() cancels it, so the death bools stay set.
+						Invoke ("run", 0.3f);
+				}
 				if (count > 3) {
 						isdead = true;
 						Invoke ("dead", 0f);
@@ -224,6 +225,7 @@ public class liontowardzebra : MonoBehaviour
 		//dead
 		public void dead ()
 		{
+				CancelInvoke ();
 				l.SetBool ("death", true);
 				l.SetBool ("gethit", false);
 				l.SetBool ("run", false);

@@ -38,8 +38,7 @@ public class over6 : MonoBehaviour {
 		// At 19.x s this reads 1; success fires once it reaches 0.
 		time = 20 - (int)Time.timeSinceLevelLoad;
 		tim.text=time+"";
-		// Keeps invoking every frame after time runs out; succ pauses time at 0, which stops
-		// Update from counting further.
+		// Invoked once time runs out; succ sets f, so it is not invoked again.
 		if (time < 1 && f == false) {
 				Invoke ("succ", 0);
 				}
@@ -50,6 +49,7 @@ public class over6 : MonoBehaviour {
 	}
 	public void succ(){
 		if (f == false && suc) {
+			f = true;
 
 			// Unlocks level 7 only when level 6 is the furthest reached.
 			if(PlayerPrefs.GetInt(KeySave.pass) == 6)

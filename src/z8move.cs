@@ -84,9 +84,9 @@ public class z8move : MonoBehaviour
 		// the pause panel. For example, at 12.7 s the cast gives 12 and the display shows 18.
 		timez = 30 - (int)Time.timeSinceLevelLoad;
 
-		// This only becomes true once a full second has passed after reaching zero, and from then
-		// on fail is scheduled again on every frame because nothing stops it.
-		if (timez < 0) {
+		// This only becomes true once a full second has passed after reaching zero; stop keeps
+		// fail from being scheduled again.
+		if (timez < 0 && !stop) {
 			stop = true;
 			Invoke ("fail", 0);
 		}

@@ -45,7 +45,8 @@ public class Level6Tests : Game {
 		Host.Run (0.7);
 		Assert.True (over.success.activeSelf);
 		Assert.Equal (0, Time.timeScale);
-		Assert.NotEqual (0, Ads);
+		Host.Run (1);
+		Assert.Equal (1, Ads);
 		Progress (7, 7);
 
 		Loads (over.next, "level7gameplay");

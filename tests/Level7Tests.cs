@@ -37,6 +37,7 @@ public class Level7Tests : Game {
 		lion.CloseGood ();
 		Host.Run (1.1);
 		Assert.True (lion.succ.activeSelf);
+		Assert.True (lion.l.GetBool ("death"));
 		Assert.Equal (0, Time.timeScale);
 		Progress (8, 8);
 

@@ -29,6 +29,7 @@ public class Level8Tests : Game {
 		Assert.False (lion.scucc.activeSelf);
 		Host.Run (0.2);
 		Assert.True (lion.scucc.activeSelf);
+		Assert.True (lion.l.GetBool ("death"));
 		Assert.Equal (0, Time.timeScale);
 		Assert.Equal (1, Ads);
 		Progress (9, 9);
@@ -49,6 +50,14 @@ public class Level8Tests : Game {
 		lion.success ();
 		Assert.False (lion.scucc.activeSelf);
 		Progress (8, 0);
+	}
+
+	[Fact]
+	public void OutOfTimeFailsOnce () {
+		Host.Run (31.1);
+		Assert.True (zebra.failp.activeSelf);
+		Host.Run (1);
+		Assert.Equal (1, Ads);
 	}
 
 	[Fact]
