@@ -44,8 +44,8 @@ public class humancontroller : MonoBehaviour {
 			dead.SetActive (true);
 		}
 		
-		// Overrides the earlier LookAt, so this object ends each frame facing ltarget.
-		transform.LookAt (ltarget.transform.position);
+		// The lion faces ltarget as it runs there.
+		Lion.transform.LookAt (ltarget.transform.position);
 		Lion.transform.position = Vector3.MoveTowards (Lion.transform.position, ltarget.transform.position, 1 * Time.deltaTime * 2);		
 		
 		

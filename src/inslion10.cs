@@ -73,11 +73,12 @@ public void ins()
 
 		// Countdown from 60 seconds since level load.
 		tim = 60 - (int)Time.timeSinceLevelLoad;
-		if (tim > 1) {
+		if (tim > 0) {
 			txt.text = tim + string.Empty;
 		}		if (!once && tim < 1) {
-			// Keeps scheduling calls every frame until the first one sets once, one second later.
+			// Scheduled once: once is set here, and success sets it again.
 			Invoke ("success", 1);
+			once = true;
 				}
 
 	}

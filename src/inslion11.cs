@@ -69,13 +69,13 @@ public class inslion11 : MonoBehaviour {
 		// Countdown from 80 seconds since level load; truncation keeps it whole seconds.
 		tim = 80 - (int)Time.timeSinceLevelLoad;
 		// The text stops updating at 1, so 1 remains on screen as the last value.
-		if (tim > 1) {
+		if (tim > 0) {
 			txt.text = tim + string.Empty;
 		}
-		// Keeps scheduling a call every frame until the first call sets once to true one second
-		// later.
+		// Scheduled once: once is set here, and scuccess sets it again.
 		if (!once && tim < 1) {
 			Invoke ("scuccess", 1);
+			once = true;
 				}
 		
 	}

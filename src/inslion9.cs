@@ -79,12 +79,13 @@ public class inslion9 : MonoBehaviour {
 		
 		// Countdown from 40 seconds since level load.
 		tim = 40 - (int)Time.timeSinceLevelLoad;
-		if (tim > 1) {
+		if (tim > 0) {
 			txt.text = tim + string.Empty;
 		} // When time is up 
 		if (!once && tim < 1) {
-			// Keeps scheduling calls every frame until the first one sets once, one second later.
+			// Scheduled once: once is set here, and success sets it again.
 			Invoke ("success", 1);
+			once = true;
 		}
 		
 	}

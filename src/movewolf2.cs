@@ -97,6 +97,7 @@ public class movewolf2 : MonoBehaviour {
 	public void OnTriggerEnter(Collider col){
 
 		if (col.transform.tag == "bullet") {
+			CancelInvoke();
 			// Half speed for the kill shot; stopall freezes time 2 s later, which is 1 s of real
 			// time at this scale.
 			Time.timeScale=0.5f;

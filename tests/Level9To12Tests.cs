@@ -20,7 +20,7 @@ public class Level9To12Tests : Game {
 	}
 
 	// The first lion a second after the start, then one every 4 s, the countdown on txt; its
-	// last value shown is 2, and success comes a second after it ends.
+	// last value shown is 1, and success comes a second after it ends.
 	static void Play (int seconds, Text txt, GameObject success) {
 		Host.Frame ();
 		Host.Run (0.9);
@@ -31,7 +31,7 @@ public class Level9To12Tests : Game {
 		Assert.Equal (2, Spawned.count);
 		Assert.Equal ((seconds - 5) + "", txt.text);
 		Host.Run (seconds - 4.6);
-		Assert.Equal ("2", txt.text);
+		Assert.Equal ("1", txt.text);
 		Assert.False (success.activeSelf);
 		Host.Run (0.6);
 		Assert.True (success.activeSelf);
