@@ -105,10 +105,11 @@ public class movelion3 : MonoBehaviour {
 
 			killed.text = deadcount+"";
 
-			// is_suc guards against re-invoking each frame; missionsuccess sets it first, so the
-			// success panel and ad fire once.
+			// is_suc guards against re-invoking each frame; it is set here and again in
+			// missionsuccess, so the success panel and ad fire once.
 			if (deadcount == 3 && !is_suc) {
 				Invoke("missionsuccess",0);
+				is_suc=true;
 			}
 		}
 	}

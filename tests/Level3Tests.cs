@@ -52,7 +52,7 @@ public class Level3Tests : Game {
 		Assert.Equal ("3", lion.killed.text);
 		Assert.True (lion.success.activeSelf);
 		Assert.False (lion.failpanel.activeSelf);
-		Assert.NotEqual (0, Ads);
+		Assert.Equal (1, Ads);
 		Progress (4, 4);
 
 		Loads (lion.next, "level4gameplay");
