@@ -41,7 +41,7 @@ public class Lioncontroller : MonoBehaviour {
         currentlevel = 1;
         // iTween runs for half a second and is then switched off. setshootbool switches it back on
         // for the charge.
-        Invoke("oFFitwwn", 0.5f);
+        Invoke("offitween", 0.5f);
         shoot = false;
         targ1 = false;
         targ2 = false;
@@ -52,7 +52,7 @@ public class Lioncontroller : MonoBehaviour {
         killed = 0;
         pausebtn.SetActive(true);
     }
-    void oFFitwwn()
+    void offitween()
     {
         this.transform.GetComponent<iTween>().enabled=false;
     }

@@ -4,7 +4,7 @@ public class cutscene11 : MonoBehaviour {
 	public GameObject Tareget;
 	public float speed;
 
-	void Sta()
+	void Start()
 	{
 	
 

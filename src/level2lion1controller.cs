@@ -72,14 +72,14 @@ public class level2lion1controller : MonoBehaviour {
 		
 		if(col.transform.tag=="c1")
 		{
-			Invoke ("oFFitwwn", 0);
+			Invoke ("offitween", 0);
 		}
 		
 		
 		
 	}
 	
-	void oFFitwwn()
+	void offitween()
 	{
 		// The iTween path must stop first or it would keep overriding the attack movement.
 		this.transform.GetComponent<iTween> ().enabled = false;

@@ -6,12 +6,12 @@ public class showads : MonoBehaviour {
 
 	void OnEnable(){
 		// The interstitial shows 1 s after each time this object is enabled.
-		Invoke ("asshole",1);
+		Invoke ("showad",1);
 
 	
 	}
 
-	void asshole(){
+	void showad(){
 		admobdemo.ShowInterstitial();
 
 	}
