@@ -46,13 +46,13 @@ public class moveline2 : MonoBehaviour {
 	//lion2 itween
 	public void lion2itween()
 	{
-				((iTween)transform.GetComponent(typeof(iTween))).enabled=false;
+				transform.GetComponent<iTween> ().enabled=false;
 				Invoke ("moveline",5f);
 	}
 	//run
 	public void moveline()
 	{
-		((iTween)transform.GetComponent(typeof(iTween))).enabled=true;
+		transform.GetComponent<iTween> ().enabled=true;
 		lion2anim.SetBool ("run",true);
 		lion2anim.SetBool ("idle",false);
 		lion2anim.SetBool ("attack",false);
@@ -108,7 +108,7 @@ public class moveline2 : MonoBehaviour {
 	public void moveline22()
 		{
 
-		((iTween)transform.GetComponent(typeof(iTween))).enabled=false;
+		transform.GetComponent<iTween> ().enabled=false;
 		transform.LookAt (finaltarget.transform.position);
 		lion2anim.SetBool ("run",false);
 		lion2anim.SetBool ("idle",false);
@@ -163,7 +163,7 @@ public class moveline2 : MonoBehaviour {
 	//When only first lion dies so other is going to die
 	public void Deadlion()
 	{
-		((iTween)transform.GetComponent(typeof(iTween))).enabled=false;
+		transform.GetComponent<iTween> ().enabled=false;
 		// Raises the shared kill count and sets kill and stop so the attack loop ends.
 		deadcount ++;
 		kill=true;
