@@ -10,7 +10,7 @@ public class moveline2 : MonoBehaviour {
 	public bool kill;
 	public bool deadboth;
 	int count;
-	int dead;
+	int attacksteps;
 	bool isdead;
 	public GameObject failp;
 	/// <summary>
@@ -31,7 +31,7 @@ public class moveline2 : MonoBehaviour {
 				is_suc = false;
 		player.SetActive (true);
 		isdead = false;
-		dead=0;
+		attacksteps=0;
 		kill = false;
 		// Holds the iTween path briefly, then starts the run 5 s later in lion2itween.
 		Invoke ("lion2itween",0.1f);
@@ -131,9 +131,8 @@ public class moveline2 : MonoBehaviour {
 	//player is attacked by lion to die
 	public void attackplayer()
 	{
-		// dead counts attack steps, not deaths: after two steps with no kill or success the fail
-		// panel shows.
-		if (dead==2 && !isdead && !is_suc) 
+		// After two attack steps with no kill or success the fail panel shows.
+		if (attacksteps==2 && !isdead && !is_suc) 
 		{
 			Invoke("fail",0f);
 		}
@@ -143,7 +142,7 @@ public class moveline2 : MonoBehaviour {
 		count ++;
 		transform.LookAt (finaltarget.transform.position);
 		transform.position=Vector3.MoveTowards(transform.position,finaltarget.transform.position,25f*Time.deltaTime);
-		dead++;
+		attacksteps++;
 		Invoke("attackplayer",0.5f);
 		if(count>4)
 		{
