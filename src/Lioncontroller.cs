@@ -60,7 +60,7 @@ public class Lioncontroller : MonoBehaviour {
     {
         killedlines.text = killed + "";
         // Countdown from 30 using scaled scene time, so pausing with timeScale 0 stops it. At 12.7
-        // s it shows 17.
+        // s it shows 18.
         time3 = 30 - (int)Time.timeSinceLevelLoad;
         if (time3 > 0)
         {

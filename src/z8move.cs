@@ -80,8 +80,8 @@ public class z8move : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Time.timeSinceLevelLoad is not scaled by pausing, so the countdown keeps running behind
-		// the pause panel. For example, at 12.7 s the cast gives 12 and the display shows 18.
+		// Time.timeSinceLevelLoad is scaled time, so the countdown stops behind the pause panel.
+		// For example, at 12.7 s the cast gives 12 and the display shows 18.
 		timez = 30 - (int)Time.timeSinceLevelLoad;
 
 		// This only becomes true once a full second has passed after reaching zero; stop keeps
